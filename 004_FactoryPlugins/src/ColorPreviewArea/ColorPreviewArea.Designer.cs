@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 using ColorManager;
-using ColorManager.Forms;
 using DesktopColorPicker;
 
 namespace ColorPreviewArea

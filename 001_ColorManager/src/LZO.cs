@@ -1,0 +1,9 @@
+namespace ColorManager
+{
+    /// <summary>
+    /// Kompression der .col-Dateien (miniLZO)
+    /// </summary>
+    public class LZO : global::LZO.MiniLZO
+    {
+    }
+}

@@ -333,6 +333,7 @@ namespace ColorManager
 			this.M_Edit_Addset.Name = "M_Edit_Addset";
 			this.M_Edit_Addset.Size = new System.Drawing.Size(162, 22);
 			this.M_Edit_Addset.Text = "Neues Set";
+			this.M_Edit_Addset.Click += new System.EventHandler(this.bAddSet_Click);
 			// 
 			// M_Edit_Delset
 			// 
@@ -340,6 +341,7 @@ namespace ColorManager
 			this.M_Edit_Delset.Name = "M_Edit_Delset";
 			this.M_Edit_Delset.Size = new System.Drawing.Size(162, 22);
 			this.M_Edit_Delset.Text = "Set löschen";
+			this.M_Edit_Delset.Click += new System.EventHandler(this.bDelSet_Click);
 			// 
 			// toolStripMenuItem6
 			// 
@@ -359,6 +361,7 @@ namespace ColorManager
 			this.M_Edit_Addcolor.Name = "M_Edit_Addcolor";
 			this.M_Edit_Addcolor.Size = new System.Drawing.Size(162, 22);
 			this.M_Edit_Addcolor.Text = "Neue Farbe";
+			this.M_Edit_Addcolor.Click += new System.EventHandler(this.bAddColor_Click);
 			// 
 			// M_Edit_Editcolor
 			// 
@@ -366,6 +369,7 @@ namespace ColorManager
 			this.M_Edit_Editcolor.Name = "M_Edit_Editcolor";
 			this.M_Edit_Editcolor.Size = new System.Drawing.Size(162, 22);
 			this.M_Edit_Editcolor.Text = "Farbe bearbeiten";
+			this.M_Edit_Editcolor.Click += new System.EventHandler(this.bEditColor_Click);
 			// 
 			// M_Edit_Delcolor
 			// 
@@ -373,6 +377,7 @@ namespace ColorManager
 			this.M_Edit_Delcolor.Name = "M_Edit_Delcolor";
 			this.M_Edit_Delcolor.Size = new System.Drawing.Size(162, 22);
 			this.M_Edit_Delcolor.Text = "Farbe(n) löschen";
+			this.M_Edit_Delcolor.Click += new System.EventHandler(this.bDelColor_Click);
 			// 
 			// M_X
 			// 

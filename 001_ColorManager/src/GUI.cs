@@ -2254,7 +2254,11 @@ namespace ColorManager
 		private void M_File_Print_Click(object sender, EventArgs e)
 		{
 			Printer.PrinterSettings = printerSettings;
-			Printer.ShowDialog();
+			if (Printer.ShowDialog() == DialogResult.OK)
+			{
+				Paper.PrinterSettings = Printer.PrinterSettings;
+				Paper.Print();
+			}
 		}
 
 		#endregion

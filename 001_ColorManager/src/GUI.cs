@@ -1485,11 +1485,8 @@ namespace ColorManager
 				}
 			}
 			HideStatus();
-			if (!New)
-			{
-				RedrawTree();
-				SelectColorSet(Selected);
-			}
+			RedrawTree();
+			SelectColorSet(Selected);
 			Saved = false;
 			MessageBox.Show("Es wurden " + Done + " Farbwerte importiert.", "Farmschema erfolgreich importiert", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}

@@ -103,6 +103,20 @@ namespace ColorManager.Tests
         }
 
         [Fact]
+        public void OpenFromTheMenuShowsTheChosenFile()
+        {
+            string path = Saved("Gamma");
+            using (GUI gui = Ui.NewGUI())
+            {
+                Ui.Answers answers = Ui.Answer(Ui.FileName(path));
+                Ui.Click(gui, "M_File_Open");
+                answers.Check();
+                Assert.Equal(new[] { "Gamma" }, Sets(gui));
+                Assert.Equal("Gamma", Ui.Get<TreeView>(gui, "Tree").Nodes["root"].Text);
+            }
+        }
+
+        [Fact]
         public void RecentFilesAreNewestFirstAndMissingOnesDropped()
         {
             string first = Saved("Erste"), second = Saved("Zweite");

@@ -125,7 +125,7 @@ namespace ColorManager.Tests
         }
 
         [Fact]
-        public void PastedColoursGetAFreeNameInTheOtherSet()
+        public void CopiedAndCutColoursArePastedUnderAFreeName()
         {
             ColorSet target = AddSet("Ziel", "Rot", "Rot (1)");
             ColorSet source = AddSet("Quelle", "Rot", "Blau");
@@ -136,6 +136,13 @@ namespace ColorManager.Tests
             Assert.Equal(new[] { "Rot", "Rot (1)", "Blau", "Rot (2)" }, target.Colors.Select(c => c.Name));
             Assert.Equal(source.Colors[1].Lab.b, target.Colors[2].Lab.b, 10);
             Assert.NotSame(source.Colors[1], target.Colors[2]);
+            Ui.Call(Gui, "SelectColorSet", source);
+            Select(1);
+            Clicked("M_Edit_Cut", Ui.Press("Yes"));
+            Assert.Equal(new[] { "Rot" }, source.Colors.Select(c => c.Name));
+            Ui.Call(Gui, "SelectColorSet", target);
+            Ui.Click(Gui, "M_Edit_Paste");
+            Assert.Equal("Blau (1)", target.Colors.Last().Name);
         }
 
         [Fact]

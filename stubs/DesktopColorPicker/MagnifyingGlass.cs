@@ -33,7 +33,14 @@ namespace DesktopColorPicker
             PosFormat = "#x ; #y";
             MovingGlass = new Glass(this);
             UpdateTimer.Interval = 50;
-            UpdateTimer.Tick += delegate { UpdateDisplay(); };
+            UpdateTimer.Tick += delegate
+            {
+                // Stops once neither the control nor the moving glass is on the screen
+                if (Parent == null && !MovingGlass.Visible)
+                    UpdateTimer.Stop();
+                else
+                    UpdateDisplay();
+            };
         }
 
         public int PixelRange { get; set; }

@@ -40,15 +40,20 @@ namespace ColorManager.Tests
         }
 
         /// <summary>
-        /// The panel through the set view's edit button, as for a colour that already exists.
+        /// The panel on a colour that already exists, opened from the Edit menu or by a double click
+        /// in the set view.
         /// </summary>
-        ColorDef EditExisting()
+        ColorDef EditExisting(bool doubleClick)
         {
             ColorDef def = new ColorDef(System.Drawing.Color.Red);
             Set.Colors.Add(def);
             Ui.Call(Gui, "SelectColorSet", Set);
-            Ui.Get<ListView>(Ui.Get<UserControl>(Gui, "CurrentControl"), "ColorList").Items[0].Selected = true;
-            Ui.Click(Gui, "bEditColor");
+            ListView list = Ui.Get<ListView>(Ui.Get<UserControl>(Gui, "CurrentControl"), "ColorList");
+            list.Items[0].Selected = true;
+            if (doubleClick)
+                Ui.Call(list, "OnDoubleClick", EventArgs.Empty);
+            else
+                Ui.Click(Gui, "M_Edit_Editcolor");
             return def;
         }
 
@@ -63,7 +68,7 @@ namespace ColorManager.Tests
         [Fact]
         public void LongValueBecomesTheCurrentColourAndIsStoredBySpeichern()
         {
-            ColorDef def = EditExisting();
+            ColorDef def = EditExisting(false);
             Ui.Get<TextBox>(OpenEditor("LONG"), "iLong").Text = "65280";
             Assert.Equal(System.Drawing.Color.Lime.ToArgb(), Panel.CurrentColor.ToArgb());
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), def.Color.ToArgb());
@@ -84,7 +89,7 @@ namespace ColorManager.Tests
         [Fact]
         public void InfoTextIsKeptInTheDefinitionsData()
         {
-            ColorDef def = EditExisting();
+            ColorDef def = EditExisting(true);
             def.Data["Info"] = System.Text.Encoding.Default.GetBytes("alt");
             TextBox text = Ui.Get<TextBox>(OpenEditor("Info"), "iText");
             Assert.Equal("alt", text.Text);
@@ -99,6 +104,19 @@ namespace ColorManager.Tests
             Ui.Get<TextBox>(OpenEditor("LONG"), "iLong").Text = "16711680";
             Ui.Click(Panel, "bAdd");
             Assert.Equal(new[] { System.Drawing.Color.Red.ToArgb(), System.Drawing.Color.Blue.ToArgb() }, Set.Colors.Select(c => c.Color.ToArgb()));
+        }
+
+        [Fact]
+        public void ExtensionInTheEditorWindowSetsTheColour()
+        {
+            Ui.Click(Gui, "bAddColor");
+            TextBox value = Ui.Get<TextBox>(OpenEditor("LONG"), "iLong");
+            System.Drawing.Color chosen = System.Drawing.Color.Empty;
+            Ui.Answers answers = Ui.Answer(Ui.PickColour(c => chosen = c));
+            Ui.Get<ToolStrip>(Application.OpenForms.OfType<Editor>().Last(), "ButtonBar").Items["Extension Windows Farbdialog"].PerformClick();
+            answers.Check();
+            Assert.Equal(chosen.ToArgb(), Panel.CurrentColor.ToArgb());
+            Assert.Equal(System.Drawing.ColorTranslator.ToWin32(chosen).ToString(), value.Text);
         }
 
         [Fact]

@@ -80,13 +80,7 @@ namespace ColorManager.Tests
         public void WindowsColourDialogAddsTheChosenColour()
         {
             Color chosen = Color.Empty;
-            Ui.Answers answers = Ui.Answer(f =>
-            {
-                Control well = Ui.Find(f, c => c.GetType().Name == "SmallColorControl" && Ui.Get<Color>(c, "InternalColor") != Color.Red);
-                chosen = Ui.Get<Color>(well, "InternalColor");
-                Ui.Call(well, "OnClick", EventArgs.Empty);
-                return Ui.Press("OK")(f);
-            });
+            Ui.Answers answers = Ui.Answer(Ui.PickColour(c => chosen = c));
             Run("Windows Farbdialog");
             answers.Check();
             Assert.Equal(new[] { chosen.ToArgb() }, Colours());

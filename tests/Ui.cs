@@ -141,6 +141,20 @@ namespace ColorManager.Tests
         }
 
         /// <summary>
+        /// Picks a base colour other than red in a colour dialog and accepts it.
+        /// </summary>
+        public static Func<Form, bool> PickColour(Action<System.Drawing.Color> picked)
+        {
+            return f =>
+            {
+                Control well = Find(f, c => c.GetType().Name == "SmallColorControl" && Get<System.Drawing.Color>(c, "InternalColor") != System.Drawing.Color.Red);
+                picked(Get<System.Drawing.Color>(well, "InternalColor"));
+                Call(well, "OnClick", EventArgs.Empty);
+                return Press("OK")(f);
+            };
+        }
+
+        /// <summary>
         /// Types the name into a file dialog and accepts it.
         /// </summary>
         public static Func<Form, bool> FileName(string path)

@@ -194,6 +194,21 @@ namespace ColorManager.Tests
         }
 
         [Fact]
+        public void EmptyClipboardDisablesPasteAndFailsTheImport()
+        {
+            Clipboard.Clear();
+            ToolStripMenuItem edit = Ui.Get<ToolStripMenuItem>(Gui, "M_Edit");
+            edit.ShowDropDown();
+            Application.DoEvents();
+            Assert.False(Ui.Get<ToolStripMenuItem>(Gui, "M_Edit_Paste").Enabled);
+            edit.HideDropDown();
+            Ui.Call(Gui, "c_PasteColors");
+            Assert.True(Gui.Visible);
+            Clicked("M_X_Import", f => f.Text == "Import fehlgeschlagen" && Ui.Press("OK")(f));
+            Assert.Empty(Sets[0].Colors);
+        }
+
+        [Fact]
         public void SchemaOfVersion2BecomesASetNamedAfterTheFile()
         {
             string schema = Path.Combine(Folder, "Ozean.schema"), old = Path.Combine(Folder, "Alt.schema");

@@ -404,7 +404,7 @@ namespace ColorManager
 			// Cut and copy need at least one selected color. Paste needs a ColorSet on the
 			// clipboard.
 			M_Edit_Cut.Enabled = M_Edit_Copy.Enabled = SelectedColors.Length > 0;
-			M_Edit_Paste.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(ColorSet));
+			M_Edit_Paste.Enabled = Clipboard.ContainsData(typeof(ColorSet).ToString());
 		}
 
 		/// <summary>
@@ -1112,7 +1112,7 @@ namespace ColorManager
 				return;
 			}
 			// Colors travel on the clipboard as a whole ColorSet, keyed by its type name.
-			if (!Clipboard.GetDataObject().GetDataPresent(typeof(ColorSet)))
+			if (!Clipboard.ContainsData(typeof(ColorSet).ToString()))
 			{
 				return;
 			}
@@ -1377,7 +1377,7 @@ namespace ColorManager
 			// non-digits around them, so "rgb(12, 200, 7)" becomes "12,200,7". Four numbers, or a
 			// four-digit number, do not match. IsValidValue then rejects values such as 300.
 			Regex Value = new Regex("^[^\\d]*(\\d{1,3})[^\\d]+(\\d{1,3})[^\\d]+(\\d{1,3})[^\\d]*$");
-			string Clip = (string)Clipboard.GetDataObject().GetData(DataFormats.Text);
+			string Clip = (string)Clipboard.GetData(DataFormats.Text);
 			Color NewColor = Color.Empty;
 			if (Clip != null && Value.IsMatch(Clip))
 			{

@@ -73,6 +73,13 @@ namespace ColorManager.Tests
                 click.Start();
                 Run("Farbe vom Desktop wählen");
                 Assert.Equal(new[] { known.BackColor.ToArgb() }, Colours());
+                // The magnifier no longer follows the mouse: a selected colour stays on the copy buttons
+                Ui.Call(Gui, "SelectColorSet", Set);
+                Ui.Get<ListView>(Ui.Get<UserControl>(Gui, "CurrentControl"), "ColorList").Items[0].Selected = true;
+                Cursor.Position = new Point(10, 750);
+                for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; )
+                    Application.DoEvents();
+                Assert.Equal("12", Ui.Get<ToolStripButton>(Gui, "bCopyR").Text);
             }
         }
 

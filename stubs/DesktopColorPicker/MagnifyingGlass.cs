@@ -35,8 +35,8 @@ namespace DesktopColorPicker
             UpdateTimer.Interval = 50;
             UpdateTimer.Tick += delegate
             {
-                // Stops once neither the control nor the moving glass is on the screen
-                if (Parent == null && !MovingGlass.Visible)
+                // Stops once neither the control (on a shown form) nor the moving glass is on the screen
+                if ((FindForm() == null || !Visible) && !MovingGlass.Visible)
                     UpdateTimer.Stop();
                 else
                     UpdateDisplay();

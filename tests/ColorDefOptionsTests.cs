@@ -63,6 +63,8 @@ namespace ColorManager.Tests
             Ui.Click(Gui, "bAddColor");
             Assert.Same(Set.Colors.Single(), Panel.Color);
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), Panel.CurrentColor.ToArgb());
+            ToolStripTextBox name = Ui.Get<ToolStripTextBox>(Panel, "iName");
+            Assert.Equal(new[] { name.Bounds.X, name.Bounds.Width }, new[] { name.Control.Left, name.Control.Width });
         }
 
         [Fact]

@@ -93,6 +93,7 @@ namespace ColorManager.Tests
         public void SetIsRenamedInItsViewButNotToAnEmptyName()
         {
             ToolStripTextBox name = Ui.Get<ToolStripTextBox>(SetView, "iName");
+            Assert.Equal(new[] { name.Bounds.X, name.Bounds.Width }, new[] { name.Control.Left, name.Control.Width });
             name.Text = "";
             Ui.Answers refused = Ui.Answer(Ui.Press("OK"));
             Ui.Click(SetView, "bSave");

@@ -11,6 +11,7 @@ namespace ColorManager
 		public ColorDefOptions(ColorDef def, IColorManager colorManager)
 		{
 			InitializeComponent();
+			ButtonBar.LayoutCompleted += delegate { iName.Control.Bounds = iName.Bounds; };
 			Def = def;
 			Current = Def.Lab;
 			iName.Text = Def.Name;

@@ -11,6 +11,7 @@ namespace ColorManager
 		public ColorSetOptions(ColorSet colors, bool largeIcons)
 		{
 			InitializeComponent();
+			ButtonBar.LayoutCompleted += delegate { iName.Control.Bounds = iName.Bounds; };
 			Colors = colors;
 			this.iName.Text = Colors.Name;
 

@@ -67,7 +67,6 @@ namespace DesktopColorPicker
             UpdateDisplay();
             MovingGlass.ClientSize = new Size((2 * PixelRange + 1) * PixelSize, (2 * PixelRange + 1) * PixelSize);
             MovingGlass.Show();
-            MovingGlass.Capture = true;
             UpdateTimer.Start();
         }
 
@@ -160,6 +159,8 @@ namespace DesktopColorPicker
             protected override void OnPaint(PaintEventArgs e)
             {
                 base.OnPaint(e);
+                // The pointer grab takes only once the glass is on the screen, and it is painted only then
+                Capture = true;
                 Magnifier.Draw(e.Graphics);
             }
 

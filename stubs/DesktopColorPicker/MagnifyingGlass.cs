@@ -167,6 +167,8 @@ namespace DesktopColorPicker
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 base.OnMouseDown(e);
+                // The pick takes the pixel under the click, also when the mouse moved since the last update
+                Magnifier.UpdateDisplay();
                 Capture = false;
                 Hide();
             }

@@ -18,14 +18,16 @@ namespace ColorManager.Tests
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         /// <summary>
-        /// The build folder as current directory, as Program.Main sets it, and the registry key that
-        /// the GUI constructor opens, which always exists on Windows.
+        /// The build folder as current directory, as Program.Main sets it, the registry key that
+        /// the GUI constructor opens, and the desktop folder, where Mono's file dialogs start when
+        /// their last folder is gone (else a message box stops the answer); both always exist on Windows.
         /// </summary>
         public static void Start()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile),
                 ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         /// <summary>

@@ -113,9 +113,10 @@ namespace ColorManager.Tests
         [Fact]
         public void CalculatorConvertsTypedRgbIntoCmyk()
         {
-            string[] cmyk = null;
+            string[] cmyk = null, labels = null;
             Ui.Answers answers = Ui.Answer(f =>
             {
+                labels = new[] { "lIa", "lIb", "lIc" }.Select(label => Ui.Get<Label>(f, label).Text).ToArray();
                 Ui.Get<ComboBox>(f, "iIFormat").SelectedItem = "RGB";
                 Ui.Get<ComboBox>(f, "iOFormat").SelectedItem = "CMYK";
                 Ui.Get<TextBox>(f, "iIa").Text = "255";
@@ -126,6 +127,7 @@ namespace ColorManager.Tests
             });
             Run("Farbrechner");
             answers.Check();
+            Assert.Equal(new[] { "L", "a", "b" }, labels);
             Assert.Equal(new[] { "0", "50", "100", "0" }, cmyk);
             Assert.Equal(new[] { Color.FromArgb(255, 128, 0).ToArgb() }, Colours());
         }

@@ -266,8 +266,9 @@ namespace ColorCalculator
 		/// </summary>
 		void IColorManagerExtension.ShowDialog()
 		{
-			iIFormat.SelectedIndex = LabIndex;
+			// The output model first: ConvertColor needs both, and only the input's change renames the input labels
 			iOFormat.SelectedIndex = LabIndex;
+			iIFormat.SelectedIndex = LabIndex;
 
 			IColorManagerColorModel InputColorModel = (IColorManagerColorModel)Activator.CreateInstance(ColorManager.Plugins.ColorModels[(string)"Lab"]);
 			ColorManagerColor Color = InputColorModel.DisplayValues(InputColorModel.ConvertLab(_Def.Lab));

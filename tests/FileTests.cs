@@ -153,13 +153,20 @@ namespace ColorManager.Tests
         }
 
         [Fact]
-        public void NewAsksToSaveChangesAndSavesThemUnderAChosenName()
+        public void NewAsksToSaveChangesAndKeepsThemUntilTheyAreSavedUnderAChosenName()
         {
             string path = Path.Combine(Folder, "neu.col");
             using (GUI gui = Ui.NewGUI())
             {
                 Ui.Click(gui, "bAddSet");
-                Ui.Answers answers = Ui.Answer(Ui.Press("Yes"), Ui.FileName(path));
+                Ui.Answers answers = Ui.Answer(Ui.Press("Cancel"));
+                Ui.Click(gui, "M_File_Save");
+                answers.Check();
+                answers = Ui.Answer(Ui.Press("Yes"), Ui.Press("Cancel"));
+                Ui.Click(gui, "M_File_Close");
+                answers.Check();
+                Assert.Equal(new[] { "Farbset", "Farbset (1)" }, Sets(gui));
+                answers = Ui.Answer(Ui.Press("Yes"), Ui.FileName(path));
                 Ui.Click(gui, "M_File_Close");
                 answers.Check();
                 Assert.Equal(new[] { "Farbset" }, Sets(gui));

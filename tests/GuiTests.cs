@@ -87,6 +87,11 @@ namespace ColorManager.Tests
             Assert.Equal(new[] { "Farbset", "Farbset (2)" }, Tree.Nodes["root"].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Ui.Click(Gui, "bAddSet");
             Assert.Equal("Farbset (1)", Sets.Last().Name);
+            Ui.Get<ColorFile>(Gui, "CF").FileName = Path.Combine(Folder, "Sets.col");
+            Ui.Click(Gui, "M_File_Save");
+            Clicked("M_Edit_Delset", Ui.Press("Yes"));
+            Assert.Equal(new[] { "Farbset", "Farbset (2)" }, Tree.Nodes["root"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.False(Ui.Get<bool>(Gui, "Saved"));
         }
 
         [Fact]

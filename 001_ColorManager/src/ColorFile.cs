@@ -91,9 +91,9 @@ namespace ColorManager
                     current++;
                     OnStatus(total, current);
                     FileContent.Append("SetColor=" + ColorSets[i].Colors[j].Name + "\n");
-                    // ToString uses the current culture, and Load parses with the current culture
-                    // too; files only round-trip between machines with matching number formats.
-                    FileContent.Append("SetColorLab=" + ColorSets[i].Colors[j].L.ToString() + ";" + ColorSets[i].Colors[j].a.ToString() + ";" + ColorSets[i].Colors[j].b.ToString() + "\n");
+                    // The invariant culture writes a point as decimal separator on every machine;
+                    // Load also reads files written with the current culture's separator.
+                    FileContent.Append("SetColorLab=" + ColorSets[i].Colors[j].L.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + ColorSets[i].Colors[j].a.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + ColorSets[i].Colors[j].b.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\n");
                     StringBuilder SetColorData = new StringBuilder();
                     foreach (string k in ColorSets[i].Colors[j].Data.Keys) {
                         // Keys and values are Base64 encoded so the space and semicolon separators
@@ -196,7 +196,8 @@ namespace ColorManager
         private double ParseDouble(string text)
         {
             double result = 0;
-            Double.TryParse(text, out result);
+            if (!Double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result))
+                Double.TryParse(text, out result);
             return result;
         }
 

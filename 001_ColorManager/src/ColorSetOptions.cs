@@ -39,7 +39,7 @@ namespace ColorManager
                 Bitmap image = new Bitmap(16, 16);
                 using (Graphics gfx = Graphics.FromImage(image))
 				{
-					gfx.FillRectangle(new SolidBrush(Colors.Colors[i].Color), 0, 0, 16, 16);
+					using (SolidBrush brush = new SolidBrush(Colors.Colors[i].Color)) gfx.FillRectangle(brush, 0, 0, 16, 16);
 				}
 				// Swatches are appended in row order, so image index i belongs to row i in both
 				// image lists.
@@ -48,7 +48,7 @@ namespace ColorManager
                 image = new Bitmap(32, 32);
                 using (Graphics gfx = Graphics.FromImage(image))
                 {
-                    gfx.FillRectangle(new SolidBrush(Colors.Colors[i].Color), 0, 0, 32, 32);
+                    using (SolidBrush brush = new SolidBrush(Colors.Colors[i].Color)) gfx.FillRectangle(brush, 0, 0, 32, 32);
                 }
                 ColorImagesLarge.Images.Add(image);
 
@@ -272,20 +272,21 @@ namespace ColorManager
 			{
 				// The copy must run before the delete request, which may remove the colours being
 				// copied.
-				CopyColors();
-				OnDeleteColors();
+				if (CopyColors())
+					OnDeleteColors();
 			}
 			else if (e.KeyCode == Keys.V && e.Control)
 				OnPasteColors();
 		}
 
-		public void CopyColors()
+		public bool CopyColors()
 		{
 			ColorSet cs = new ColorSet();
 			foreach (ListViewItem lvi in ColorList.SelectedItems)
 				cs.Colors.Add(Colors.Colors[int.Parse(lvi.Name)]);
 			// The clipboard can be held by another process. Up to five attempts are made 100 ms
-			// apart; after the fifth failure the copy is dropped without notice.
+			// apart; after the fifth failure the copy is dropped without notice and false is
+			// returned, so that a cut deletes nothing.
 			for (int i = 1; i <= 5; i++)
 			{
 				try
@@ -295,13 +296,14 @@ namespace ColorManager
 					// the same string.
 					d.SetData(typeof(ColorSet).ToString(), false, cs);
 					Clipboard.SetDataObject(d, false);
-					break;
+					return true;
 				}
 				catch
 				{
 					System.Threading.Thread.Sleep(100);
 				}
 			}
+			return false;
 		}
 	}
 }

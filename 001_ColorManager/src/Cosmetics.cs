@@ -16,7 +16,7 @@ namespace ColorManager
             [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
 
             private static extern int SetProcessWorkingSetSize(IntPtr process,
-            int minimumWorkingSetSize, int maximumWorkingSetSize);
+            IntPtr minimumWorkingSetSize, IntPtr maximumWorkingSetSize);
 
             public static void FlushMemory()
             {
@@ -30,7 +30,7 @@ namespace ColorManager
                     // Passing -1 for both sizes asks Windows to trim the working set; pages are
                     // moved out, not freed, and are paged back in on the next access.
                     SetProcessWorkingSetSize
-                    (Process.GetCurrentProcess().Handle, -1, -1);
+                    (Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
                 }
             }
         }

@@ -428,8 +428,10 @@ namespace ColorManager
 			{
 				return;
 			}
-			SetEditor.CopyColors();
-			bDelColor_Click(null, null);
+			if (SetEditor.CopyColors())
+			{
+				bDelColor_Click(null, null);
+			}
 		}
 
 		/// <summary>
@@ -546,12 +548,12 @@ namespace ColorManager
 				DialogResult R = MessageBox.Show("Möchten Sie die geänderte Datei" +
 					" vorher speichern?", "Vorher speichern?", MessageBoxButtons.YesNoCancel,
 					MessageBoxIcon.Question);
-				if (R == DialogResult.Yes)
+				if (R == DialogResult.Yes && Save(false) == DialogResult.Cancel)
 				{
-					Save(false);
+					return DialogResult.Cancel;
 				}
-				// This returns the dialog's own result: Yes after a save attempt, No to discard,
-				// and Cancel to stop the caller.
+				// This returns the dialog's own result: Yes after a save, No to discard, and
+				// Cancel to stop the caller, also when the save was cancelled or aborted.
 				return R;
 			}
 		}
@@ -633,7 +635,6 @@ namespace ColorManager
 		/// <param name="selectFile">Dateinamen vor dem Speichern erfragen?</param>
 		private DialogResult Save(bool selectFile)
 		{
-			Saved = true;
 			if (selectFile || CF.FileName == "")
 			{
 				if (sfd.ShowDialog() == DialogResult.Cancel)
@@ -849,8 +850,9 @@ namespace ColorManager
 			}
 			CloseControl(true);
 			CF.ColorSets.RemoveAt(int.Parse(Tree.SelectedNode.Name));
+			Tree.SelectedNode = null;
 			RedrawTree();
-			Saved = CF.ColorSets.Count > 0;
+			Saved = false;
 			SetButtons();
 		}
 

@@ -1995,6 +1995,13 @@ namespace ColorManager
 				MessageBox.Show("Die Extension hat einen unbehandeleten Ausnahmefehler verursacht:\n\n" + ex, "Unbehandeleter Ausnahmefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
+			finally
+			{
+				if (Extension is IDisposable)
+				{
+					((IDisposable)Extension).Dispose();
+				}
+			}
 			if (Extension.Cancel)
 			{
 				return;

@@ -81,6 +81,7 @@ namespace ColorManager
                                                IColorManagerColorModel obj = o as IColorManagerColorModel;
                                                ColorModels[obj.Name] = type;
                                             }
+                            if (o is IDisposable) ((IDisposable)o).Dispose();
                         }
                         catch{}
                     }

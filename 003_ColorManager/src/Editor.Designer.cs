@@ -146,6 +146,7 @@ namespace ColorManager
                     ts.ToolTipText = tsext.Name;
                     ts.Name = "Extension " + tsext.Name;
                 }
+                if (tsext is IDisposable) ((IDisposable)tsext).Dispose();
             }
         }
         private void ExtensionLoad(object sender, EventArgs e) {
@@ -162,6 +163,9 @@ namespace ColorManager
             catch (Exception ex) {
                 MessageBox.Show("Die Extension hat einen unbehandeleten Ausnahmefehler verursacht:\n\n" + ex.ToString(), "Unbehandeleter Ausnahmefehler", MessageBoxButtons.OK, MessageBoxIcon.Error); ;
                 return;
+            }
+            finally {
+                if (load is IDisposable) ((IDisposable)load).Dispose();
             }
             if (load.Cancel) return;
             CurrentColor = load.Def.Lab;

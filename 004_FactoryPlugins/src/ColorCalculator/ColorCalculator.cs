@@ -88,7 +88,7 @@ namespace ColorCalculator
 			{
 				ColorConvert.lab Result = new ColorConvert.lab();
 
-				if (iOFormat.SelectedIndex == 5)
+				if (iOFormat.SelectedIndex == LabIndex)
 				{
 					Result.l = ParseDouble(iOa.Text);
 					Result.a = ParseDouble(iOb.Text);
@@ -190,6 +190,12 @@ namespace ColorCalculator
 						iId.Enabled = true;
 						lId.Text = InputColorModel.ValueNames[3];
 					}
+					else
+					{
+						lId.Visible = false;
+						iId.Enabled = false;
+						iId.Text = "";
+					}
 				}
 
 				// Output comes from the stored Lab, not from the input text.
@@ -217,6 +223,12 @@ namespace ColorCalculator
 					iOd.Enabled = true;
 					iOd.Text = Color[OutputColorModel.ValueNames[3]];
 					lOd.Text = OutputColorModel.ValueNames[3];
+				}
+				else
+				{
+					lOd.Visible = false;
+					iOd.Enabled = false;
+					iOd.Text = "";
 				}
 
 				pColor.BackColor = ColorConvert.RGB2Color(ColorConvert.lab2rgb(_Def.Lab));

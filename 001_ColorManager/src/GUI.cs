@@ -182,7 +182,9 @@ namespace ColorManager
 		{
 			get
 			{
-				if (Tree.SelectedNode == null || Tree.SelectedNode == Tree.Nodes["root"])
+				// Only a set node under the current root counts: Mono keeps a node of an earlier,
+				// cleared tree selected, and selects one again when the tree gets the focus.
+				if (Tree.SelectedNode == null || Tree.SelectedNode.Parent != Tree.Nodes["root"])
 				{
 					return null;
 				}
@@ -850,7 +852,6 @@ namespace ColorManager
 			}
 			CloseControl(true);
 			CF.ColorSets.RemoveAt(int.Parse(Tree.SelectedNode.Name));
-			Tree.SelectedNode = null;
 			RedrawTree();
 			Saved = false;
 			SetButtons();

@@ -58,6 +58,10 @@ namespace ColorManager
 				I.Name = "Extension " + ExtensionKey;
 				I.DisplayStyle = ToolStripItemDisplayStyle.Image;
 				I.Enabled = false;
+				if (Extension is IDisposable)
+				{
+					((IDisposable)Extension).Dispose();
+				}
 			}
 			IColorManagerAddon Addon;
 			ToolStripItem J;

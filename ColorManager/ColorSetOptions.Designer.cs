@@ -20,12 +20,12 @@ namespace ColorManager
         private ListView ColorList;
         private ColumnHeader cName;
         private ColumnHeader cR;
-        private ColumnHeader rG;
-        private ColumnHeader rB;
+        private ColumnHeader cG;
+        private ColumnHeader cB;
         private ImageList ColorImagesSmall;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripSplitButton bView;
-        private ToolStripMenuItem großeIconsToolStripMenuItem;
+        private ToolStripMenuItem detailsZeigenToolStripMenuItem;
         private ToolStripMenuItem einfacheAnsichtToolStripMenuItem;
         private ImageList ColorImagesLarge;
         private ColumnHeader cL;
@@ -52,13 +52,13 @@ namespace ColorManager
             this.bSave = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.bView = new System.Windows.Forms.ToolStripSplitButton();
-            this.großeIconsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.detailsZeigenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.einfacheAnsichtToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ColorList = new System.Windows.Forms.ListView();
             this.cName = new System.Windows.Forms.ColumnHeader();
             this.cR = new System.Windows.Forms.ColumnHeader();
-            this.rG = new System.Windows.Forms.ColumnHeader();
-            this.rB = new System.Windows.Forms.ColumnHeader();
+            this.cG = new System.Windows.Forms.ColumnHeader();
+            this.cB = new System.Windows.Forms.ColumnHeader();
             this.cL = new System.Windows.Forms.ColumnHeader();
             this.ca = new System.Windows.Forms.ColumnHeader();
             this.cb = new System.Windows.Forms.ColumnHeader();
@@ -127,7 +127,7 @@ namespace ColorManager
             // 
             this.bView.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.bView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.großeIconsToolStripMenuItem,
+            this.detailsZeigenToolStripMenuItem,
             this.einfacheAnsichtToolStripMenuItem});
             this.bView.Image = global::ColorManager.Properties.Resources.table;
             this.bView.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -135,14 +135,14 @@ namespace ColorManager
             this.bView.Size = new System.Drawing.Size(32, 22);
             this.bView.ButtonClick += new System.EventHandler(this.bView_ButtonClick);
             // 
-            // großeIconsToolStripMenuItem
+            // detailsZeigenToolStripMenuItem
             // 
-            this.großeIconsToolStripMenuItem.Checked = true;
-            this.großeIconsToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.großeIconsToolStripMenuItem.Name = "großeIconsToolStripMenuItem";
-            this.großeIconsToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.großeIconsToolStripMenuItem.Text = "Details zeigen";
-            this.großeIconsToolStripMenuItem.Click += new System.EventHandler(this.großeIconsToolStripMenuItem_Click);
+            this.detailsZeigenToolStripMenuItem.Checked = true;
+            this.detailsZeigenToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.detailsZeigenToolStripMenuItem.Name = "detailsZeigenToolStripMenuItem";
+            this.detailsZeigenToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
+            this.detailsZeigenToolStripMenuItem.Text = "Details zeigen";
+            this.detailsZeigenToolStripMenuItem.Click += new System.EventHandler(this.detailsZeigenToolStripMenuItem_Click);
             // 
             // einfacheAnsichtToolStripMenuItem
             // 
@@ -156,8 +156,8 @@ namespace ColorManager
             this.ColorList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.cName,
             this.cR,
-            this.rG,
-            this.rB,
+            this.cG,
+            this.cB,
             this.cL,
             this.ca,
             this.cb});
@@ -190,15 +190,15 @@ namespace ColorManager
             this.cR.Text = "R";
             this.cR.Width = 30;
             // 
-            // rG
+            // cG
             // 
-            this.rG.Text = "G";
-            this.rG.Width = 30;
+            this.cG.Text = "G";
+            this.cG.Width = 30;
             // 
-            // rB
+            // cB
             // 
-            this.rB.Text = "B";
-            this.rB.Width = 30;
+            this.cB.Text = "B";
+            this.cB.Width = 30;
             // 
             // cL
             // 

@@ -22,9 +22,7 @@ namespace ColorManager
             if (largeIcons)
             {
                 ColorList.View = View.LargeIcon;
-                // The item named großeIcons carries the details-view text, so it is unchecked in
-                // icon view.
-                this.großeIconsToolStripMenuItem.Checked = false;
+                this.detailsZeigenToolStripMenuItem.Checked = false;
                 this.einfacheAnsichtToolStripMenuItem.Checked = true;
             }
 
@@ -128,21 +126,21 @@ namespace ColorManager
 		private void bView_ButtonClick(object sender, EventArgs e)
 		{
             ColorList.View = ColorList.View == View.Details ? View.LargeIcon : View.Details;
-            großeIconsToolStripMenuItem.Checked = ColorList.View == View.Details;
+            detailsZeigenToolStripMenuItem.Checked = ColorList.View == View.Details;
             einfacheAnsichtToolStripMenuItem.Checked = ColorList.View == View.LargeIcon;
 		}
 
-        private void großeIconsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void detailsZeigenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ColorList.View = View.Details;
-            großeIconsToolStripMenuItem.Checked = true;
+            detailsZeigenToolStripMenuItem.Checked = true;
             einfacheAnsichtToolStripMenuItem.Checked = false;
         }
 
         private void einfacheAnsichtToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ColorList.View = View.LargeIcon;
-            großeIconsToolStripMenuItem.Checked = false;
+            detailsZeigenToolStripMenuItem.Checked = false;
             einfacheAnsichtToolStripMenuItem.Checked = true;
         }
 		#endregion

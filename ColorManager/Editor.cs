@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,7 +13,6 @@ namespace ColorManager
         /// Erforderliche Designervariable.
         /// </summary>
         private IContainer components = null;
-        private ColorChangedDelegate c;
         
         /// <summary>
         /// Verwendete Ressourcen bereinigen.
@@ -139,48 +136,43 @@ namespace ColorManager
             plugin.ColorChanged += new ColorManager.ColorChangedDelegate(plugin_ColorChanged);
             Text = Text + " " + plugin.Name;
             foreach (Type pluginType in Plugins.Extensions.Values) {
-                IColorManagerExtension tsext = (IColorManagerExtension)Activator.CreateInstance(pluginType);
-                if (tsext.CanEdit) {
-                    ToolStripItem ts = ButtonBar.Items.Add(tsext.Name, tsext.Icon, new EventHandler(ExtensionLoad));
-                    ts.DisplayStyle = ToolStripItemDisplayStyle.Image;
-                    ts.ToolTipText = tsext.Name;
-                    ts.Name = "Extension " + tsext.Name;
+                IColorManagerExtension extension = (IColorManagerExtension)Activator.CreateInstance(pluginType);
+                if (extension.CanEdit) {
+                    ToolStripItem item = ButtonBar.Items.Add(extension.Name, extension.Icon, new EventHandler(ExtensionLoad));
+                    item.DisplayStyle = ToolStripItemDisplayStyle.Image;
+                    item.ToolTipText = extension.Name;
+                    item.Name = "Extension " + extension.Name;
                 }
-                if (tsext is IDisposable) ((IDisposable)tsext).Dispose();
+                if (extension is IDisposable) ((IDisposable)extension).Dispose();
             }
         }
         private void ExtensionLoad(object sender, EventArgs e) {
-            ToolStripItem send = (ToolStripItem)sender;
-            string[] e2 = send.Name.Split(" ".ToCharArray(), 2);
-            IColorManagerExtension load = (IColorManagerExtension)Activator.CreateInstance(Plugins.Extensions[e2[1]]);
+            ToolStripItem item = (ToolStripItem)sender;
+            string[] parts = item.Name.Split(" ".ToCharArray(), 2);
+            IColorManagerExtension extension = (IColorManagerExtension)Activator.CreateInstance(Plugins.Extensions[parts[1]]);
             try {
-                load.TopMost = true;
-                load.Set = null;
-                load.Def = new ColorDef(CurrentColor);
-                load.ColorManager = null;
-                load.ShowDialog();
+                extension.TopMost = true;
+                extension.Set = null;
+                extension.Def = new ColorDef(CurrentColor);
+                extension.ColorManager = null;
+                extension.ShowDialog();
             }
             catch (Exception ex) {
-                MessageBox.Show("Die Extension hat einen unbehandeleten Ausnahmefehler verursacht:\n\n" + ex.ToString(), "Unbehandeleter Ausnahmefehler", MessageBoxButtons.OK, MessageBoxIcon.Error); ;
+                MessageBox.Show("Die Extension hat einen unbehandeleten Ausnahmefehler verursacht:\n\n" + ex.ToString(), "Unbehandeleter Ausnahmefehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally {
-                if (load is IDisposable) ((IDisposable)load).Dispose();
+                if (extension is IDisposable) ((IDisposable)extension).Dispose();
             }
-            if (load.Cancel) return;
-            CurrentColor = load.Def.Lab;
+            if (extension.Cancel) return;
+            CurrentColor = extension.Def.Lab;
             ((IColorManagerEditor)pEditor.Controls[0]).Color = CurrentColor;
-            if (c != null) c(CurrentColor);
+            if (ColorChanged != null) ColorChanged(CurrentColor);
         }
-        public event ColorChangedDelegate ColorChanged {
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            add { c += value; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { c -= value; }
-        }
+        public event ColorChangedDelegate ColorChanged;
         private void plugin_ColorChanged(ColorConvert.lab newColor) {
             CurrentColor = newColor;
-            if (c != null) c(newColor);
+            if (ColorChanged != null) ColorChanged(newColor);
         }
         private void bClose_Click(object sender, EventArgs e) {
             Close();
@@ -190,7 +182,7 @@ namespace ColorManager
             Color newColor = ColorConvert.GetWebColor(ColorConvert.RGB2Color(ColorConvert.lab2rgb(CurrentColor)));
             CurrentColor = ColorConvert.rgb2lab(ColorConvert.Color2RGB(newColor));
             ((IColorManagerEditor)pEditor.Controls[0]).Color = CurrentColor;
-            if (c != null) c(CurrentColor);
+            if (ColorChanged != null) ColorChanged(CurrentColor);
         }
     }
 }

@@ -19,12 +19,12 @@ namespace ColorManager
         public delegate void StatusDelegate(int total, int current);
 
         /// <summary>
-        /// Sets, die in der .tra-Datei enthalten sind
+        /// Sets, die in der .col-Datei enthalten sind
         /// </summary>
         private List<ColorSet> _ColorSets = new List<ColorSet>();
 
         /// <summary>
-        /// Der Name der .tra-Datei
+        /// Der Name der .col-Datei
         /// </summary>
         private string _FileName = "";
 
@@ -34,7 +34,7 @@ namespace ColorManager
         private LZO Compressor = new LZO();
 
         /// <summary>
-        /// Liefert Sets zurück, die in der .tra-Datei enthalten sind.
+        /// Liefert Sets zurück, die in der .col-Datei enthalten sind.
         /// </summary>
         public List<ColorSet> ColorSets
         {
@@ -42,7 +42,7 @@ namespace ColorManager
         }
 
         /// <summary>
-        /// Der Name der .tra-Datei
+        /// Der Name der .col-Datei
         /// </summary>
         public string FileName
         {
@@ -52,7 +52,7 @@ namespace ColorManager
             set { _FileName = (value == null) ? "" : value; }
         }
         /// <summary>
-        /// Exportiert alle Farbsets als .tra-Datei.
+        /// Exportiert alle Farbsets als .col-Datei.
         /// </summary>
         public void Save()
         {
@@ -60,9 +60,9 @@ namespace ColorManager
         }
 
         /// <summary>
-        /// Exportiert eine .tra-Datei.
+        /// Exportiert eine .col-Datei.
         /// </summary>
-        /// <param name="fileName">Zu exportierende .tra-Datei.</param>
+        /// <param name="fileName">Zu exportierende .col-Datei.</param>
         public void Save(string fileName)
         {
             // The given name replaces FileName even when the check below throws, so a later Save()
@@ -114,7 +114,7 @@ namespace ColorManager
         }
 
         /// <summary>
-        /// Importiert alle Farbsets aus einer .tra-Datei.
+        /// Importiert alle Farbsets aus einer .col-Datei.
         /// </summary>
         public void Load()
         {
@@ -122,9 +122,9 @@ namespace ColorManager
         }
 
         /// <summary>
-        /// Importiert alle Farbsets aus einer .tra-Datei.
+        /// Importiert alle Farbsets aus einer .col-Datei.
         /// </summary>
-        /// <param name="fileName">Zu ladende .tra-Datei.</param>
+        /// <param name="fileName">Zu ladende .col-Datei.</param>
         public void Load(string fileName)
         {
             FileName = fileName;

@@ -119,7 +119,7 @@ namespace ColorManager
         }
 
         /// <summary>
-        /// Returns a fresh struct each time; changing the returned value does not change this
+        /// Returns a new object each time; changing the returned value does not change this
         /// colour, assign it back through the setter.
         /// </summary>
         public ColorConvert.lab Lab

@@ -72,13 +72,13 @@ namespace HarmonieEditor
             }
             if (MainH.h >= 30 && MainH.h < 60)
             {
-                // Hue 30..59 turns to 180..209, and rc clamps the shifted values to 0..1. For
+                // Hue 30..59 turns to 180..209, and Clamp limits the shifted values to 0..1. For
                 // example, h 40, s 0.8, v 0.9 gives oHSV (190, 0.5, 0.7) and uHSV (190, 0.1, 1.0).
                 uHSV.h = oHSV.h = MainH.h + 150;
-                oHSV.s = this.rc(MainH.s - 0.3, 1);
-                oHSV.v = this.rc(MainH.v - 0.2, 1);
-                uHSV.s = this.rc(MainH.s - 0.7, 1);
-                uHSV.v = this.rc(MainH.v + 0.2, 1);
+                oHSV.s = this.Clamp(MainH.s - 0.3, 1);
+                oHSV.v = this.Clamp(MainH.v - 0.2, 1);
+                uHSV.s = this.Clamp(MainH.s - 0.7, 1);
+                uHSV.v = this.Clamp(MainH.v + 0.2, 1);
             }
             if (MainH.h >= 60 && MainH.h < 180)
             {
@@ -107,7 +107,7 @@ namespace HarmonieEditor
             {
                 uHSV.h = oHSV.h = MainH.h;
                 // Hue stays, and both swatches lose 0.6 saturation, floored at 0.
-                uHSV.s = oHSV.s = this.rc(MainH.s - 0.6, 1);
+                uHSV.s = oHSV.s = this.Clamp(MainH.s - 0.6, 1);
                 oHSV.v = MainH.v;
                 if (MainH.v > 0.7)
                     uHSV.v = MainH.v - 0.3;
@@ -154,7 +154,7 @@ namespace HarmonieEditor
         /// <summary>
         /// Clamps x to 0..m, checking the upper bound first.
         /// </summary>
-        private double rc(double x, double m)
+        private double Clamp(double x, double m)
         {
             if (x > m)
                 return (m);
@@ -308,9 +308,9 @@ namespace HarmonieEditor
 
             this.Updating = true;
 
-            this.tR.Value = (int)this.CurrentColor.R;
-            this.tG.Value = (int)this.CurrentColor.G;
-            this.tB.Value = (int)this.CurrentColor.B;
+            this.tR.Value = this.CurrentColor.R;
+            this.tG.Value = this.CurrentColor.G;
+            this.tB.Value = this.CurrentColor.B;
 
             this.nR.Value = this.CurrentColor.R;
             this.nG.Value = this.CurrentColor.G;

@@ -10,11 +10,11 @@ namespace LONG
         /// <summary>
         /// Starts as red so the editor holds a color before the host sets one.
         /// </summary>
-        private lab C;
+        private lab CurrentColor;
 
         public LONG()
         {
-            this.C = rgb2lab(Color2RGB(Color.Red));
+            this.CurrentColor = rgb2lab(Color2RGB(Color.Red));
             this.InitializeComponent();
         }
 
@@ -25,7 +25,7 @@ namespace LONG
         private void OnColorChanged(lab newColor)
         {
             if (this.ColorChanged != null)
-                this.ColorChanged(this.C);
+                this.ColorChanged(this.CurrentColor);
         }
 
         #endregion
@@ -84,12 +84,12 @@ namespace LONG
         {
             this.Updating = true;
 
-            this.C = color;
+            this.CurrentColor = color;
             // Red gives 255, blue 16711680. Updating keeps this write out of iLong_TextChanged.
             this.iLong.Text = ColorTranslator.ToWin32(RGB2Color(lab2rgb(color))).ToString();
 
             if (raiseEvent)
-                this.OnColorChanged(this.C);
+                this.OnColorChanged(this.CurrentColor);
 
             this.Updating = false;
         }
@@ -103,8 +103,8 @@ namespace LONG
             // Empty or unparsable text leaves 0, which maps to black.
             int.TryParse(this.iLong.Text, out nValue);
 
-            this.C = rgb2lab(Color2RGB(ColorTranslator.FromWin32(nValue)));
-            this.OnColorChanged(this.C);
+            this.CurrentColor = rgb2lab(Color2RGB(ColorTranslator.FromWin32(nValue)));
+            this.OnColorChanged(this.CurrentColor);
         }
     }
 }

@@ -150,7 +150,7 @@ namespace ColorManager
 		{
 			// A call with current at or past total, or with either value below 1, hides the bar.
 			// Progress loops rely on this to hide it on their last item, for example 5 of 5.
-			if (total <= current || total < 1 | current < 1)
+			if (total <= current || total < 1 || current < 1)
 			{
 				HideStatus();
 				return;
@@ -2094,20 +2094,20 @@ namespace ColorManager
 			// Seitenzahl
 			string Text = "Seite " + CurrentPage + " - Erstellt mit ColorManager 4 (http://colortools.example)";
 			SizeF Size = e.Graphics.MeasureString(Text, TextFont);
-			e.Graphics.DrawString(Text, TextFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), ((float)((e.PageBounds.Width - Size.Width) / 2)), e.MarginBounds.Y);
+			e.Graphics.DrawString(Text, TextFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), (e.PageBounds.Width - Size.Width) / 2, e.MarginBounds.Y);
 			CurrentPrintLocation.Y += (int)Math.Floor(Size.Height) + 8;
 			// Name Farbset
 			if (PrintColor == 0)
 			{
 				Size = e.Graphics.MeasureString(CF.ColorSets[PrintColorSet].Name, TitleFont, e.MarginBounds.Width);
-				e.Graphics.DrawString(CF.ColorSets[PrintColorSet].Name, TitleFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF((float)CurrentPrintLocation.X, (float)CurrentPrintLocation.Y, (float)Size.Width, (float)Size.Height));
+				e.Graphics.DrawString(CF.ColorSets[PrintColorSet].Name, TitleFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF(CurrentPrintLocation.X, CurrentPrintLocation.Y, Size.Width, Size.Height));
 				CurrentPrintLocation.Y += (int)Math.Floor(Size.Height) + PRINTCOLORSPACE;
 			}
 			// Sind keine Farben vorhanden?
 			if (CF.ColorSets[PrintColorSet].Colors.Count == 0)
 			{
 				Size = e.Graphics.MeasureString("(Es sind keine Farben in diesem Farbset definiert)", TextFont, e.MarginBounds.Width);
-				e.Graphics.DrawString("(Es sind keine Farben in diesem Farbset definiert)", TextFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF((float)CurrentPrintLocation.X, (float)CurrentPrintLocation.Y, (float)Size.Width, (float)Size.Height));
+				e.Graphics.DrawString("(Es sind keine Farben in diesem Farbset definiert)", TextFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF(CurrentPrintLocation.X, CurrentPrintLocation.Y, Size.Width, Size.Height));
 				CurrentPrintLocation.Y += (int)Math.Floor(Size.Height) + PRINTCOLORSPACE;
 			}
 			else
@@ -2168,8 +2168,8 @@ namespace ColorManager
 					e.Graphics.FillRectangle(new System.Drawing.SolidBrush(Current.Color), new System.Drawing.Rectangle(CurrentPrintLocation.X, CurrentPrintLocation.Y, 32, 32));
 					e.Graphics.DrawRectangle(new Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Black)), new System.Drawing.Rectangle(CurrentPrintLocation.X, CurrentPrintLocation.Y, 32, 32));
 					// Farbname
-					e.Graphics.DrawString(Current.Name, HeaderFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF((float)(CurrentPrintLocation.X + 32 + 8), (float)CurrentPrintLocation.Y, (float)(ColorWidth - 32 - 8), 32));
-					e.Graphics.DrawString(ColorText, TextFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF((float)CurrentPrintLocation.X, (float)(CurrentPrintLocation.Y + 32 + 8), (float)ColorWidth, (float)MaxY));
+					e.Graphics.DrawString(Current.Name, HeaderFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF(CurrentPrintLocation.X + 32 + 8, CurrentPrintLocation.Y, ColorWidth - 32 - 8, 32));
+					e.Graphics.DrawString(ColorText, TextFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), new RectangleF(CurrentPrintLocation.X, CurrentPrintLocation.Y + 32 + 8, ColorWidth, MaxY));
 					// Position setzen
 					CurrentPrintLocation.X = CurrentPrintLocation.X + ColorWidth + PRINTCOLORSPACE;
 					if (LargestY < MaxY)
@@ -2286,7 +2286,7 @@ namespace ColorManager
 				int Value = int.Parse(text);
 				// Accepts 0..255 inclusive. Any text int.Parse rejects, including values that
 				// overflow an int, gives false.
-				return Value < 0 ? false : !(Value > 255);
+				return Value >= 0 && Value <= 255;
 			}
 			catch
 			{

@@ -66,9 +66,9 @@ namespace FactoryPlugins
             ColorManagerColor ret = new ColorManagerColor();
             // 0.456 shows as 46. Math.Round sends midpoints to the even neighbour, so 0.125 shows
             // as 12.
-            ret["C"] = ((Double)Math.Round(ParseDouble(color["C"]) * 100)).ToString();
-            ret["M"] = ((Double)Math.Round(ParseDouble(color["M"]) * 100)).ToString();
-            ret["Y"] = ((Double)Math.Round(ParseDouble(color["Y"]) * 100)).ToString();
+            ret["C"] = Math.Round(ParseDouble(color["C"]) * 100).ToString();
+            ret["M"] = Math.Round(ParseDouble(color["M"]) * 100).ToString();
+            ret["Y"] = Math.Round(ParseDouble(color["Y"]) * 100).ToString();
             return ret;
         }
 
@@ -76,9 +76,9 @@ namespace FactoryPlugins
         {
             ColorManagerColor ret = new ColorManagerColor();
             // Input 45.6 is rounded to 46 first, then stored as 0.46.
-            ret["C"] = ((Double)Math.Round(ParseDouble(values["C"])) / 100).ToString();
-            ret["M"] = ((Double)Math.Round(ParseDouble(values["M"])) / 100).ToString();
-            ret["Y"] = ((Double)Math.Round(ParseDouble(values["Y"])) / 100).ToString();
+            ret["C"] = (Math.Round(ParseDouble(values["C"])) / 100).ToString();
+            ret["M"] = (Math.Round(ParseDouble(values["M"])) / 100).ToString();
+            ret["Y"] = (Math.Round(ParseDouble(values["Y"])) / 100).ToString();
             return ret;
         }
         #endregion

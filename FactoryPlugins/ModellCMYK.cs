@@ -67,10 +67,10 @@ namespace FactoryPlugins
             ColorManagerColor ret = new ColorManagerColor();
             // Converts a fraction to a whole percent with banker's rounding, so 0.456 gives 46 and
             // 0.125 gives 12.
-            ret["C"] = ((Double)Math.Round(ParseDouble(color["C"]) * 100)).ToString();
-            ret["M"] = ((Double)Math.Round(ParseDouble(color["M"]) * 100)).ToString();
-            ret["Y"] = ((Double)Math.Round(ParseDouble(color["Y"]) * 100)).ToString();
-            ret["K"] = ((Double)Math.Round(ParseDouble(color["K"]) * 100)).ToString();
+            ret["C"] = Math.Round(ParseDouble(color["C"]) * 100).ToString();
+            ret["M"] = Math.Round(ParseDouble(color["M"]) * 100).ToString();
+            ret["Y"] = Math.Round(ParseDouble(color["Y"]) * 100).ToString();
+            ret["K"] = Math.Round(ParseDouble(color["K"]) * 100).ToString();
             return ret;
         }
 
@@ -78,10 +78,10 @@ namespace FactoryPlugins
         {
             ColorManagerColor ret = new ColorManagerColor();
             // Rounds the typed percent before dividing, so 45.6 is stored as 0.46.
-            ret["C"] = ((Double)Math.Round(ParseDouble(values["C"]))/100).ToString();
-            ret["M"] = ((Double)Math.Round(ParseDouble(values["M"]))/100).ToString();
-            ret["Y"] = ((Double)Math.Round(ParseDouble(values["Y"]))/100).ToString();
-            ret["K"] = ((Double)Math.Round(ParseDouble(values["K"]))/100).ToString();
+            ret["C"] = (Math.Round(ParseDouble(values["C"])) / 100).ToString();
+            ret["M"] = (Math.Round(ParseDouble(values["M"])) / 100).ToString();
+            ret["Y"] = (Math.Round(ParseDouble(values["Y"])) / 100).ToString();
+            ret["K"] = (Math.Round(ParseDouble(values["K"])) / 100).ToString();
             return ret;
         }
         #endregion

@@ -61,9 +61,9 @@ namespace FactoryPlugins
         {
             ColorManagerColor ret = new ColorManagerColor();
             // Keeps two decimals, so 53.2408 shows as 53.24.
-            ret["L"] = ((Double)Math.Round(ParseDouble(color["L"]) * 100) / 100).ToString();
-            ret["a"] = ((Double)Math.Round(ParseDouble(color["a"]) * 100) / 100).ToString();
-            ret["b"] = ((Double)Math.Round(ParseDouble(color["b"]) * 100) / 100).ToString();
+            ret["L"] = (Math.Round(ParseDouble(color["L"]) * 100) / 100).ToString();
+            ret["a"] = (Math.Round(ParseDouble(color["a"]) * 100) / 100).ToString();
+            ret["b"] = (Math.Round(ParseDouble(color["b"]) * 100) / 100).ToString();
             return ret;
         }
 

@@ -61,9 +61,9 @@ namespace FactoryPlugins
         {
             ColorManagerColor ret = new ColorManagerColor();
             // Shows whole numbers with banker's rounding: 127.5 shows as 128, and 126.5 as 126.
-            ret["R"] = ((Double)Math.Round(ParseDouble(color["R"]))).ToString();
-            ret["G"] = ((Double)Math.Round(ParseDouble(color["G"]))).ToString();
-            ret["B"] = ((Double)Math.Round(ParseDouble(color["B"]))).ToString();
+            ret["R"] = Math.Round(ParseDouble(color["R"])).ToString();
+            ret["G"] = Math.Round(ParseDouble(color["G"])).ToString();
+            ret["B"] = Math.Round(ParseDouble(color["B"])).ToString();
             return ret;
         }
 
@@ -71,9 +71,9 @@ namespace FactoryPlugins
         {
             ColorManagerColor ret = new ColorManagerColor();
             // Typed values are rounded before storing, so 200.4 is kept as 200.
-            ret["R"] = ((Double)Math.Round(ParseDouble(values["R"]))).ToString();
-            ret["G"] = ((Double)Math.Round(ParseDouble(values["G"]))).ToString();
-            ret["B"] = ((Double)Math.Round(ParseDouble(values["B"]))).ToString();
+            ret["R"] = Math.Round(ParseDouble(values["R"])).ToString();
+            ret["G"] = Math.Round(ParseDouble(values["G"])).ToString();
+            ret["B"] = Math.Round(ParseDouble(values["B"])).ToString();
             return ret;
         }
         #endregion

@@ -282,7 +282,7 @@ namespace ColorCalculator
 			iOFormat.SelectedIndex = LabIndex;
 			iIFormat.SelectedIndex = LabIndex;
 
-			IColorManagerColorModel InputColorModel = (IColorManagerColorModel)Activator.CreateInstance(ColorManager.Plugins.ColorModels[(string)"Lab"]);
+			IColorManagerColorModel InputColorModel = (IColorManagerColorModel)Activator.CreateInstance(ColorManager.Plugins.ColorModels["Lab"]);
 			ColorManagerColor Color = InputColorModel.DisplayValues(InputColorModel.ConvertLab(_Def.Lab));
 
 			iIa.Text = Color["L"];

@@ -40,9 +40,9 @@ namespace WindowsEditor
         /// The public and the interface ColorChanged events share this one field, so a handler
         /// added through either can be removed through either.
         /// </summary>
-        ColorChangedDelegate d;
-        public event ColorChangedDelegate ColorChanged { add { d = (ColorChangedDelegate)Delegate.Combine(d, value); } remove { d = (ColorChangedDelegate)Delegate.Remove(d, value); } }
-        event ColorChangedDelegate IColorManagerExtension.ColorChanged { add { d = (ColorChangedDelegate)Delegate.Combine(d, value); } remove { d = (ColorChangedDelegate)Delegate.Remove(d, value); } }
+        ColorChangedDelegate colorChanged;
+        public event ColorChangedDelegate ColorChanged { add { colorChanged += value; } remove { colorChanged -= value; } }
+        event ColorChangedDelegate IColorManagerExtension.ColorChanged { add { colorChanged += value; } remove { colorChanged -= value; } }
 
         bool IColorManagerExtension.Cancel { get { return Cancel; } set { Cancel = value; } }
 

@@ -496,11 +496,11 @@ namespace ColorManager
 					SelectedColors.Length > 0 || DefEditor != null;
 				foreach (string Extension in Plugins.Extensions.Keys)
 				{
-					(ButtonBar.Items["Extension " + Extension]).Enabled = true;
+					ButtonBar.Items["Extension " + Extension].Enabled = true;
 				}
 				if (CurrentControl != null)
 				{
-					if ((SetEditor) != null)
+					if (SetEditor != null)
 					{
 						// The copy and edit buttons need exactly one selected color.
 						bool Selected = SelectedColors.Length == 1;
@@ -529,7 +529,7 @@ namespace ColorManager
 					M_Edit_Delcolor.Enabled = bDelColor.Enabled = false;
 				foreach (string Extension in Plugins.Extensions.Keys)
 				{
-					(ButtonBar.Items["Extension " + Extension]).Enabled = false;
+					ButtonBar.Items["Extension " + Extension].Enabled = false;
 				}
 			}
 		}
